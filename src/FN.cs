@@ -171,11 +171,10 @@ namespace Rad_Muehle
       SetBall(BallKind.Blue, true);
       SetBall(BallKind.Green, true);
 
-      // The text names the computer also when no one won, yet only a known winner is counted and
-      // asked about.
+      // Only a known winner is named, counted and asked about; a broken-off game names nobody.
       string h = (_whoWasOnTurn == FieldKind.Player ? "Spieler" : "Computer") + " hat gewonnen!";
 
-      _mainForm.tslInfo.Text = h;
+      _mainForm.tslInfo.Text = _whoWasOnTurn == FieldKind.Empty ? "Bereit" : h;
       Application.DoEvents();
 
       if (_whoWasOnTurn != FieldKind.Empty)
@@ -207,10 +206,12 @@ namespace Rad_Muehle
 
       _mainForm.ctlPitch.Refresh();
       
-      // Game start setting 0 alternates the opening side each game; setting 2 makes the computer
-      // always begin.
+      // Game start setting 0 alternates the opening side each game; setting 1 makes the player,
+      // setting 2 the computer always begin.
       if (Settings.Default.GameStart == 0)
         _gambler = !_gambler;
+      else
+        _gambler = Settings.Default.GameStart == 2;
 
       NewGame();
     }

@@ -518,6 +518,88 @@ namespace Rad_Muehle
             }
         }
     }
+    public class StatisticDialog :
+        Form
+    {
+        #region Window's Form Designer generated code
+
+        private BButton btnClose;
+        private System.Windows.Forms.Label lblPlayer;
+        private System.Windows.Forms.Label lblComputer;
+
+        private void InitializeComponent()
+        {
+            this.btnClose = new Toolbox.BButton();
+            this.lblPlayer = new System.Windows.Forms.Label();
+            this.lblComputer = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // btnClose
+            // 
+            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnClose.Image = global::Rad_Muehle.Properties.Resources.OK_16x16;
+            this.btnClose.Location = new System.Drawing.Point(117, 73);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(95, 25);
+            this.btnClose.TabIndex = 0;
+            this.btnClose.Text = "        OK        ";
+            this.btnClose.UseVisualStyleBackColor = true;
+            // 
+            // lblPlayer
+            // 
+            this.lblPlayer.AutoSize = true;
+            this.lblPlayer.Location = new System.Drawing.Point(12, 15);
+            this.lblPlayer.Name = "lblPlayer";
+            this.lblPlayer.Size = new System.Drawing.Size(150, 13);
+            this.lblPlayer.TabIndex = 1;
+            // 
+            // lblComputer
+            // 
+            this.lblComputer.AutoSize = true;
+            this.lblComputer.Location = new System.Drawing.Point(12, 41);
+            this.lblComputer.Name = "lblComputer";
+            this.lblComputer.Size = new System.Drawing.Size(150, 13);
+            this.lblComputer.TabIndex = 2;
+            // 
+            // StatisticDialog
+            // 
+            this.AcceptButton = this.btnClose;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnClose;
+            this.ClientSize = new System.Drawing.Size(224, 110);
+            this.Controls.Add(this.lblPlayer);
+            this.Controls.Add(this.lblComputer);
+            this.Controls.Add(this.btnClose);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "StatisticDialog";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Statistik";
+            this.Load += new System.EventHandler(this.frmStatistic_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        public StatisticDialog()
+        {
+            InitializeComponent();
+        }
+
+        private void frmStatistic_Load(
+            object sender,
+            EventArgs e
+        )
+        {
+            lblPlayer.Text = "Gewonnene Spiele Spieler: " + FN.GamesWonPlayer;
+            lblComputer.Text = "Gewonnene Spiele Computer: " + FN.GamesWonComputer;
+        }
+    }
     //###################################
     //### Steuerelemente
     //###################################

@@ -128,7 +128,10 @@ namespace Rad_Muehle
             // The counter and limits are reset before the timer starts, so the first Elapsed event
             // already sees the new values. Calling Start again restarts the count from zero.
             this._count = 0;
-            // System.Timers.Timer rejects an interval of zero or less with an ArgumentException.
+            // A wait of zero waits not at all: the timer stays stopped, since System.Timers.Timer
+            // rejects an interval of zero.
+            if (interval == 0)
+                return;
             this._mainTimer.Interval = interval;
             this._maxCount = maxCount;
 

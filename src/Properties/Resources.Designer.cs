@@ -132,6 +132,26 @@ namespace Rad_Muehle.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap Elephant {
+            get {
+                object obj = ResourceManager.GetObject("Elephant", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap Elephant1 {
+            get {
+                object obj = ResourceManager.GetObject("Elephant1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap Help_16x16 {
             get {
                 object obj = ResourceManager.GetObject("Help_16x16", resourceCulture);
