@@ -47,18 +47,19 @@ namespace Rad_Muehle.Tests
         {
             using (var game = new GameWindow())
             {
-                game.Board = "GIGI0GI00";
+                // No move of either side makes a mill here.
+                game.Board = "0IG0IGIG0";
 
-                game.Drag(4, 8);
-                Assert.Equal("GIGI0GI00", game.Board);
+                game.Drag(2, 4);
+                Assert.Equal("0IG0IGIG0", game.Board);
                 Assert.Single(FN.Storage);
 
                 game.Drag(2, 9);
-                Assert.Equal(FieldKind.Empty, FN.Field[2]);
                 Assert.Equal(FieldKind.Player, FN.Field[9]);
+                Assert.Equal(3, FN.GetTokenCount(FieldKind.Player));
                 Assert.Equal(3, FN.GetTokenCount(FieldKind.Computer));
+                Assert.NotEqual("00G0IGIGI", game.Board);
                 Assert.Equal(2, FN.Storage.Count);
-                Assert.NotEqual("G0GI0GI0I", game.Board);
             }
         }
 
