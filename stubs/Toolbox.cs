@@ -1,5 +1,5 @@
 // Stand-in for the maker's Toolbox control library, which is not to be had: only the
-// controls and members that OptionsDialod uses.
+// controls and members that the dialogs use.
 using System;
 using System.Windows.Forms;
 
