@@ -268,7 +268,7 @@ namespace Rad_Muehle
                     for (n = 2; n <= 9; n++)
                     {
                       //-- Check whether the own token is next to an opponent's token; then move in the middle
-                      if (_field[AdvanceMill(n - 1)] == GetOpponent(mover) && _field[n] == mover && _field[AdvanceMill(n - 1)] == GetOpponent(mover))
+                      if ((_field[AdvanceMill(n - 1)] == GetOpponent(mover) || _field[AdvanceMill(n + 1)] == GetOpponent(mover)) && _field[n] == mover)
                       {
                         //-- Move in the middle
                         to = 1;
@@ -1179,6 +1179,8 @@ namespace Rad_Muehle
               }
             }
           }
+          else
+            DrawField(f, FieldKind.Empty);
         }
 
         //-----------------------------------------
@@ -1194,7 +1196,7 @@ namespace Rad_Muehle
 
       // An abort during the computer's half of the demo repaints the whole pitch and clears the
       // flag here, so the later reset in AutoRunDemo finds it already false.
-      if (_abortDemo && mover == FieldKind.Computer && result.Continue && _abortDemo)
+      if (_abortDemo && mover == FieldKind.Computer && result.AbortDemo && _abortDemo)
       {
         _mainForm.ctlPitch.Invalidate();
         _mainForm.ctlPitch.Update();

@@ -184,10 +184,13 @@ namespace Rad_Muehle
             this.Start(interval, maxCount);
 
             // The loop checks for the end only every 100 ms, so Sleep returns up to about 100 ms
-            // after the main timer has stopped. The calling thread stays blocked the whole time.
+            // after the main timer has stopped. The helper timer ticks on a pool thread, so with
+            // it the calling thread itself processes the pending messages on each pass.
             while (this.IsEnabled)
             {
                 Thread.Sleep(100);
+                if (this._useStepTimer)
+                    Application.DoEvents();
             }
             // The main timer is normally already stopped here; this call also stops the helper
             // timer.

@@ -20,20 +20,20 @@ namespace Rad_Muehle {
             if( Settings.Default.SaveWinPos ) {
                 Point win_pos = Settings.Default.WinPos;
                 // Clamps the saved position onto the primary screen, so a position saved on a
-                // screen that is gone still opens visible. Left and top are checked last, so they
-                // win when the window is larger than the screen.
+                // screen that is gone still opens visible. Left and top win when the window is
+                // larger than the screen.
                 if( win_pos.X < 0 ) {
                     win_pos.X = 0;
                 }
                 if( (win_pos.X + Width) > Screen.PrimaryScreen.Bounds.Width ) {
                     Rectangle scr_bounds = Screen.PrimaryScreen.Bounds;
-                    win_pos.X = scr_bounds.Width - Width;
+                    win_pos.X = Math.Max( 0, scr_bounds.Width - Width );
                 }
                 if( win_pos.Y < 0 ) {
                     win_pos.Y = 0;
                 }
                 if( (win_pos.Y + Height) > Screen.PrimaryScreen.Bounds.Height ) {
-                    win_pos.Y = Screen.PrimaryScreen.Bounds.Height - Height;
+                    win_pos.Y = Math.Max( 0, Screen.PrimaryScreen.Bounds.Height - Height );
                 }
                 Location = win_pos;
             }
@@ -78,7 +78,9 @@ namespace Rad_Muehle {
                     g.FillEllipse( Brushes.Yellow, Xpos - 7, Ypos - 7, 14, 14 );
                 }
                 else {
-                    g.DrawLine( new Pen( Color.Yellow, 5 ), FN.FieldX[fr] + 25, FN.FieldY[fr] + 25, FN.FieldX[to] + 25, FN.FieldY[to] + 25 );
+                    using( Pen pen = new Pen( Color.Yellow, 5 ) ) {
+                        g.DrawLine( pen, FN.FieldX[fr] + 25, FN.FieldY[fr] + 25, FN.FieldX[to] + 25, FN.FieldY[to] + 25 );
+                    }
                 }
                 FN.IsSuggestion = true;
             }
@@ -127,12 +129,14 @@ namespace Rad_Muehle {
             Close();
         }
         private void menOptions_Click( object sender, EventArgs e ) {
-            OptionsDialod dlg = new OptionsDialod();
-            dlg.ShowDialog( this );
+            using( OptionsDialod dlg = new OptionsDialod() ) {
+                dlg.ShowDialog( this );
+            }
         }
         private void menStatistic_Click( object sender, EventArgs e ) {
-            StatisticDialog dlg = new StatisticDialog();
-            dlg.ShowDialog( this );
+            using( StatisticDialog dlg = new StatisticDialog() ) {
+                dlg.ShowDialog( this );
+            }
         }
         private void menAutoRunDemo_Click( object sender, EventArgs e ) {
             FN.AutoRunDemo();
@@ -220,7 +224,7 @@ namespace Rad_Muehle {
                 int Index = FN.WhichField( e.X, e.Y );
                 // A drop is accepted only on an empty spot other than the start, and only along a
                 // board line: spot 1 links to every other spot, and ring neighbours differ by 1,
-                // or by 7 where the ring wraps (2 and 8).
+                // or by 7 where the ring wraps (2 and 9).
                 if( (Index != 0) && (FN.Field[Index] == FieldKind.Empty) && (FN.CurrentField != Index) && ((FN.CurrentField == 1) || (Index == 1) || (Math.Abs( Index - FN.CurrentField ) == 1) || (Math.Abs( Index - FN.CurrentField ) == 7)) ) {
                     FN.CurrentField = 0;
                     FN.MouseX = 0;

@@ -289,6 +289,22 @@ namespace Rad_Muehle.Tests
                 Assert.True(asked);
                 Assert.Equal(won + 1, FN.GamesWonPlayer + FN.GamesWonComputer);
                 Assert.Equal("000000000", game.Board);
+
+                // Stop while the computer waits to move a token: the token moves, it is not copied.
+                game.Board = "IGGG0II00";
+                game.After(100, () => { game.Window.tsbAbortDemo.PerformClick(); return true; });
+
+                game.Window.menAutoRunDemo.PerformClick();
+
+                Assert.Equal(3, game.Board.Count(spot => spot == FN.OPPONENT_FIELD));
+
+                // The slide's short waits keep the window answering.
+                bool answered = false;
+                game.After(10, () => answered = true);
+
+                new SleepTimer { UseStepTimer = true }.Sleep(300);
+
+                Assert.True(answered);
             }
         }
 
