@@ -32,7 +32,7 @@ namespace Rad_Muehle
     private static RadMuehleWindow _mainForm = null;
     private static int _gamesWonPlayer = 0;
     private static int _gamesWonComputer = 0;
-    private static bool _gambler = false;
+    private static bool _computerBegins = false;
     private static int _currentField = 0;
     private static int _mouseX = 0;
     private static int _mouseY = 0;
@@ -132,7 +132,7 @@ namespace Rad_Muehle
       _rand = new Random();
 
       if (Settings.Default.GameStart == 2)
-        _gambler = true;
+        _computerBegins = true;
 
       int dy = -25;
       int dx = -25;
@@ -155,11 +155,11 @@ namespace Rad_Muehle
     }
 
     /// <summary>Sets the ball.</summary>
-    /// <param name="field">Defines the ball size.</param>
+    /// <param name="ball">Defines the ball.</param>
     /// <param name="gray">Defines the ball disabled.</param>
-    internal static void SetBall(BallKind field, bool gray)
+    internal static void SetBall(BallKind ball, bool gray)
     {
-      if (field == BallKind.Blue)
+      if (ball == BallKind.Blue)
         _mainForm.tslBallBlue.Image = gray ? Resources.Ball_Gray : Resources.Ball_Blue;
       else
         _mainForm.tslBallGreen.Image = gray ? Resources.Ball_Gray : Resources.Ball_Green;
@@ -209,9 +209,9 @@ namespace Rad_Muehle
       // Game start setting 0 alternates the opening side each game; setting 1 makes the player,
       // setting 2 the computer always begin.
       if (Settings.Default.GameStart == 0)
-        _gambler = !_gambler;
+        _computerBegins = !_computerBegins;
       else
-        _gambler = Settings.Default.GameStart == 2;
+        _computerBegins = Settings.Default.GameStart == 2;
 
       NewGame();
     }
@@ -728,10 +728,10 @@ namespace Rad_Muehle
     }
 
     /// <summary>Executes the move of the player and the answer of the computer.</summary>
-    /// <param name="mover">The field number the player moves to.</param>
-    internal static void DoGameMove(int mover)
+    /// <param name="field">The field number the player moves to.</param>
+    internal static void DoGameMove(int field)
     {
-      DrawField(mover, FieldKind.Player);
+      DrawField(field, FieldKind.Player);
 
       bool isSerial = IsSerial(FieldKind.Player);
 
@@ -879,9 +879,9 @@ namespace Rad_Muehle
     {
       EnableMenu();
 
-      SetBall(!_gambler);
+      SetBall(!_computerBegins);
 
-      if (_gambler)
+      if (_computerBegins)
         DoGame(FieldKind.Computer);
 
       StorageWrite();
@@ -991,18 +991,18 @@ namespace Rad_Muehle
     }
 
     /// <summary>Checks for serial (do-row) mill of a player.</summary>
-    /// <param name="x">The kind of the player.</param>
+    /// <param name="mover">The kind of the player.</param>
     /// <returns>True if the player has a mill.</returns>
-    private static bool IsSerial(FieldKind x)
+    private static bool IsSerial(FieldKind mover)
     {
       //-- Do row horizontal
-      _whoWasOnTurn = x;
+      _whoWasOnTurn = mover;
       
-      if (_field[1] == x)
+      if (_field[1] == mover)
       {
         for (int item = 2; item <= 5; item++)
         {
-          if (_field[item] == x && _field[item + 4] == x)
+          if (_field[item] == mover && _field[item + 4] == mover)
             return true;
         }
       }
@@ -1012,7 +1012,7 @@ namespace Rad_Muehle
         for (int item = 2; item <= 9; item++)
         {
           // A wheel mill is three neighbouring ring fields, wrapping past field 9 back to field 2.
-          if (_field[item] == x && _field[AdvanceMill(item + 1)] == x && _field[AdvanceMill(item + 2)] == x)
+          if (_field[item] == mover && _field[AdvanceMill(item + 1)] == mover && _field[AdvanceMill(item + 2)] == mover)
           {
             return true;
           }
@@ -1031,20 +1031,20 @@ namespace Rad_Muehle
       int t = 0;
 
       //-----------------------------------------
-      int done = Settings.Default.TurnIndicator;
+      int delay = Settings.Default.TurnIndicator;
       SleepTimer timer = new SleepTimer();
 
       //-----------------------------------------
-      if (done != 0)
+      if (delay != 0)
       {
         // The turn indicator is split: one twelfth is the wait before a placed token is shown,
         // half of that again is the wait before a moved token starts to slide.
-        done = done / 12;
+        delay = delay / 12;
 
         if (_demo)
           timer.UseStepTimer = true;
 
-        timer.Start(done);
+        timer.Start(delay);
       }
 
       DoComputer(mover, ref f, ref t);
@@ -1055,15 +1055,15 @@ namespace Rad_Muehle
       
       // With the turn indicator at zero there is no animation; a moved token's source is cleared
       // directly and the target is set below.
-      if (done == 0 && f != 0)
+      if (delay == 0 && f != 0)
       {
         DrawField(f, FieldKind.Empty);
       }
       else
       {
         //-----------------------------------------
-        bool flag = true;
-        bool flag1 = false;
+        bool waiting = true;
+        bool slideWaitStarted = false;
 
         var strb = new StringBuilder(mover == FieldKind.Player ? "Spieler" : "Computer");
         
@@ -1077,7 +1077,7 @@ namespace Rad_Muehle
         _mainForm.tslInfo.Text = strb.ToString();
         Application.DoEvents();
         
-        while (flag)
+        while (waiting)
         {
           //-----------------------------------------
           if (_demo)
@@ -1105,19 +1105,19 @@ namespace Rad_Muehle
 
           // For a move the wait loop runs twice: the second pass restarts the timer with half the
           // delay before the slide; a placement takes only one pass.
-          if (f != 0 && !flag1)
+          if (f != 0 && !slideWaitStarted)
           {
             timer.Stop();
 
             if (_demo)
               timer.UseStepTimer = true;
 
-            dz = done / 2;
+            dz = delay / 2;
             timer.Start(dz);
-            flag1 = true;
+            slideWaitStarted = true;
           }
           else
-            flag = false;
+            waiting = false;
         }
 
         timer.Stop();
@@ -1156,8 +1156,8 @@ namespace Rad_Muehle
             {
               // Position is kept as float and truncated only for drawing, so rounding errors do
               // not add up over the 16 steps.
-              float k1 = fx;
-              float k2 = fy;
+              float posX = fx;
+              float posY = fy;
 
               for (int item = 1; item <= TURN_DISPLAY; item++)
               {
@@ -1168,11 +1168,11 @@ namespace Rad_Muehle
                 _mainForm.ctlPitch.Invalidate(new Rectangle(fx, fy, b.Width, b.Height));
                 _mainForm.ctlPitch.Update();
 
-                k1 = k1 - ix;
-                k2 = k2 - iy;
+                posX = posX - ix;
+                posY = posY - iy;
 
-                fx = (int)k1;
-                fy = (int)k2;
+                fx = (int)posX;
+                fy = (int)posY;
 
                 graph.DrawImage(b, fx, fy);
                 Application.DoEvents();
@@ -1214,15 +1214,15 @@ namespace Rad_Muehle
     private static void CheckFieldsForShut(FieldKind mover, ref int from, ref int to, FieldKind[] f)
     {
       //-- -------------------------
-      FieldKind ball2;
+      FieldKind hub;
 
       /* INSTANT SPERR CHECK*/
       //-- -------------------------
       for (int item = 2; item <= 9; item++)
       {
         //-- -------------------------
-        ball2 = f[1];
-        if (ball2 == FieldKind.Empty)
+        hub = f[1];
+        if (hub == FieldKind.Empty)
         {
           if (f[item] == mover && f[AdvanceMill(item + 4)] == mover)
           {
@@ -1242,7 +1242,7 @@ namespace Rad_Muehle
             continue;
           }
         }
-        else if (ball2 == mover)
+        else if (hub == mover)
         {
           if (f[item] == mover && f[AdvanceMill(item + 4)] == FieldKind.Empty)
           {

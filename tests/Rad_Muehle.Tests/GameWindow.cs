@@ -32,7 +32,7 @@ namespace Rad_Muehle.Tests
             settings.TurnIndicator = 0;
             configure?.Invoke(settings);
             // FN keeps the opener of the next game for the whole run; a new window starts afresh.
-            typeof(FN).GetField("_gambler", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, settings.GameStart == (int)GameStart.ComputerAlways);
+            typeof(FN).GetField("_computerBegins", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, settings.GameStart == (int)GameStart.ComputerAlways);
             Array.Clear(FN.Field, 0, FN.Field.Length);
             Window = new RadMuehleWindow();
             Window.Show();
