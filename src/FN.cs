@@ -131,7 +131,7 @@ namespace Rad_Muehle
       _mainForm = mainForm;
       _rand = new Random();
 
-      if (Settings.Default.GameStart == 2)
+      if (Settings.Default.GameStart == (int)GameStart.ComputerAlways)
         _computerBegins = true;
 
       int dy = -25;
@@ -206,12 +206,12 @@ namespace Rad_Muehle
 
       _mainForm.ctlPitch.Refresh();
       
-      // Game start setting 0 alternates the opening side each game; setting 1 makes the player,
-      // setting 2 the computer always begin.
-      if (Settings.Default.GameStart == 0)
+      // Alternating switches the opening side each game; otherwise the player or the computer
+      // always begins.
+      if (Settings.Default.GameStart == (int)GameStart.Alternating)
         _computerBegins = !_computerBegins;
       else
-        _computerBegins = Settings.Default.GameStart == 2;
+        _computerBegins = Settings.Default.GameStart == (int)GameStart.ComputerAlways;
 
       NewGame();
     }
@@ -444,9 +444,9 @@ namespace Rad_Muehle
         //-- Look for an empty square
         for (n = 1; n <= 9; n++)
         {
-          // Field 0 of the enum is Empty. From skill level 3 on the hub and fields next to an own
-          // token are left out of the random choice.
-          if (_field[n] == 0 && (Settings.Default.SkillLevel < 3 ||
+          // From skill level 3 on the hub and fields next to an own token are left out of the
+          // random choice.
+          if (_field[n] == FieldKind.Empty && (Settings.Default.SkillLevel < 3 ||
             Settings.Default.SkillLevel > 2 && n > 1 && _field[AdvanceMill(n + 1)] != mover && _field[AdvanceMill(n - 1)] != mover))
           {
             help[helpField] = n;
@@ -863,7 +863,7 @@ namespace Rad_Muehle
       for (int item = 2; item <= 9; item++)
       {
         //-- ---------------------
-        if (_field[item] == 0)
+        if (_field[item] == FieldKind.Empty)
         {
           if (Settings.Default.SkillLevel <= 3 || !MirrorTurn(item, "0IG00GIG", mover))
             fieldNumbers.Add(item);

@@ -98,11 +98,11 @@ namespace Rad_Muehle {
                     // other char also draws as empty. Index i maps to spot i + 1 because spots run
                     // from 1.
                     switch( fields[i] ) {
-                        case 'I':
+                        case FN.OWN_FIELD:
                             kind = FieldKind.Player; break;
-                        case '0':
+                        case FN.EMPTY_FIELD:
                             kind = FieldKind.Empty; break;
-                        case 'G':
+                        case FN.OPPONENT_FIELD:
                             kind = FieldKind.Computer; break;
                         default:
                             break;
