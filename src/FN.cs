@@ -462,12 +462,11 @@ namespace Rad_Muehle
 
       //-- Do the mirror moves if setting is 5
       int z = 0;
-      int z2 = Settings.Default.SkillLevel;
 
       m = 0;
       n = 0;
 
-      if (z2 > 4)
+      if (Settings.Default.SkillLevel > 4)
       {
         // Fields are scanned around the ring starting at each of the eight ring positions, so
         // every rotation of a pattern is tried.
@@ -498,7 +497,7 @@ namespace Rad_Muehle
       }
 
       //-- Do game moves if skill level is 4
-      if (z2 > 3)
+      if (Settings.Default.SkillLevel > 3)
       {
         //-- Check a game move to the left
         z = 2;
@@ -938,7 +937,7 @@ namespace Rad_Muehle
       var turn = new StringBuilder(9);
       
       //-- -----------------------------------
-      for (int z1 = x + 7, z = x; z <= z1; z++)
+      for (int z = x; z <= x + 7; z++)
       {
         var field = _field[AdvanceMill(z)];
         //-- ------------------------------
@@ -1101,8 +1100,6 @@ namespace Rad_Muehle
             }
           
           //-----------------------------------------
-          int dz;
-
           // For a move the wait loop runs twice: the second pass restarts the timer with half the
           // delay before the slide; a placement takes only one pass.
           if (f != 0 && !slideWaitStarted)
@@ -1112,8 +1109,7 @@ namespace Rad_Muehle
             if (_demo)
               timer.UseStepTimer = true;
 
-            dz = delay / 2;
-            timer.Start(dz);
+            timer.Start(delay / 2);
             slideWaitStarted = true;
           }
           else
@@ -1248,7 +1244,7 @@ namespace Rad_Muehle
           {
             // Checks the two ring neighbours of the empty spoke end, item + 3 and item + 5
             // wrapped, as sources for the token.
-            for (int item1 = item + 5, i = item + 3; i <= item1; i = i + 2)
+            for (int i = item + 3; i <= item + 5; i = i + 2)
             {
               int j = AdvanceMill(i);
 
